@@ -1,0 +1,41 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class DisplayLevel12 : MonoBehaviour
+{
+
+    // Use this for initialization
+    void Start()
+    {
+
+
+
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+
+
+        // A missing key reads as 0 and shows as locked. A stored value other than 0 or 1 leaves
+        // the text unchanged.
+        if (PlayerPrefs.GetInt("level12Unlocked") == 0)
+        {
+
+            GetComponent<Text>().text = "LEVEL\n<color=#000000>12</color>";
+
+        }
+
+        if (PlayerPrefs.GetInt("level12Unlocked") == 1)
+        {
+
+            GetComponent<Text>().text = "LEVEL\n<color=#000000>12</color>\nSCORE\n<color=#000000>" + PlayerPrefs.GetInt("level12Score") + "</color>";
+        }
+
+
+
+    }
+
+
+
+}

@@ -1,0 +1,81 @@
+using UnityEngine;
+
+/// <summary>
+/// Hands the slow-time effect to the TimerC on the object named "Timer".
+/// </summary>
+public class HitSlowTime : MonoBehaviour 
+{
+	//SOUND
+	public AudioClip contactSound;
+	
+	//SCORE
+	public static int scoreAwarded = 100;
+	
+	//animation props
+	public bool rotate = false;
+	public Transform ptsPrefab;
+	
+	// Use this for initialization
+	void Start () 
+	{
+		//init smooth rotation
+		transform.localScale -= new Vector3(0.1f, 0.1f, 0.1f);
+	}
+	
+	// Update is called once per frame
+	void Update () 
+	{
+		//animate rotation
+		if(rotate == true)
+		{
+			if(transform.localScale.x > 0.01f)
+			{
+				transform.localScale -= new Vector3(0.01f, 0.01f, 0.01f);
+			}
+		}//END animate rotation
+ 	}
+	
+	void OnCollisionEnter(Collision collision)
+	{ 
+		//hit by ball
+		if((collision.gameObject.tag == "Ball") || (collision.gameObject.tag == "ExtraBall"))
+		{
+			audio.PlayOneShot(contactSound);
+			
+			//get coordinates from cube relative to camera
+			Vector3 guiPos = Camera.main.WorldToViewportPoint(transform.position);
+			// The label shows whatever the multiplier is.
+			SpawnPts(scoreAwarded, guiPos.x, guiPos.y);
+			
+			//disable collider
+			gameObject.layer = 11;
+			
+			//make physical
+			rigidbody.isKinematic = false;
+			rigidbody.AddForce(0, 250, 100);
+			
+			rotate = true;
+			
+			// If no object is named "Timer", the hit still plays the sound and animation but
+			// nothing slows down.
+			GameObject timer = GameObject.Find("Timer");
+			if(timer)
+			{
+				Debug.Log("timer found:" + timer);
+				// How long the slowdown lasts and how strong it is are set in TimerC.
+				timer.GetComponent<TimerC>().slowTime();
+			}
+			
+		}//END COLLISION BALL
+ 	}//END ONCOLLISIONENTER
+
+ 	void SpawnPts(float points, float x, float y)
+	{
+		//clamp the coordinates
+		x = Mathf.Clamp(x, 0.05f, 0.95f);
+		y = Mathf.Clamp(y, 0.05f, 0.90f);
+		
+		Transform newPts = Instantiate(ptsPrefab, new Vector3(x,y,0), Quaternion.identity) as Transform;
+		newPts.guiText.text = "SLOWTIME";
+ 	}
+}//END CLASS

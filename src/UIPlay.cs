@@ -1,0 +1,60 @@
+using UnityEngine;
+using UnityEngine.EventSystems;
+
+public class UIPlay : MonoBehaviour, IPointerClickHandler {
+	
+	
+	public GameObject mainMenu;
+	public GameObject admob;
+	public GameObject careerMenu;
+	
+	// Use this for initialization
+	void Start () {
+	
+	}
+
+	
+	
+
+	public void OnPointerClick(PointerEventData data)
+	{
+
+		//play
+			admob.GetComponent<GoogleMobileAdsDemoScript>().HideBanner();
+			
+			// Career times and ratings are refreshed before the level select menu is shown.
+			careerMenu.GetComponent<Career>().SetDefaultTimes();
+			careerMenu.GetComponent<Career>().CheckRatings();
+			
+			
+			
+			GameFlowC.gameState = "level select";		
+			Debug.Log ("gamestate = level select");
+			mainMenu.SetActive(false);
+			careerMenu.SetActive(true);
+			
+			
+			
+			//resets game values
+			ScoreC.balls = 3;
+			ScoreC.extraBalls = 0;
+			ScoreC.scoreMultiplier = 1;
+			ScoreC.totalScore = 0;
+			ScoreC.levelScore = 0;
+			ScoreC.levelScoreTotal = 0;
+			ScoreC.timeBonus = 2000;
+			ScoreC.levelTime = 0;
+			ScoreC.ballsLost = 0;
+			ScoreC.blocksDropped = 0;
+			
+			
+			//resets achievement values
+			AchievementsC.levelsCompleted = 0;
+			AchievementsC.ballCount = 0;
+
+	}
+
+	
+
+	
+}
