@@ -73,8 +73,7 @@ public class Career : MonoBehaviour
 	public static int careerMode;
 
 	/// <summary>
-	/// Loaded from PlayerPrefs in Start. CheckRatings writes the new value to PlayerPrefs only, not
-	/// to this field.
+	/// CheckRatings writes the new value to PlayerPrefs and reads it back into this field.
 	/// </summary>
 	public static int totalRating;
 
@@ -317,57 +316,6 @@ public class Career : MonoBehaviour
 		level29Time = PlayerPrefs.GetInt ("level29Time");
 		level30Time = PlayerPrefs.GetInt ("level30Time");
 
-		//rating
-		level01Rating = PlayerPrefs.GetInt ("level01Rating");
-		level02Rating = PlayerPrefs.GetInt ("level02Rating");
-		level03Rating = PlayerPrefs.GetInt ("level03Rating");
-		level04Rating = PlayerPrefs.GetInt ("level04Rating");
-		level05Rating = PlayerPrefs.GetInt ("level05Rating");
-		level06Rating = PlayerPrefs.GetInt ("level06Rating");
-		level07Rating = PlayerPrefs.GetInt ("level07Rating");
-		level08Rating = PlayerPrefs.GetInt ("level08Rating");
-		level09Rating = PlayerPrefs.GetInt ("level09Rating");
-		level10Rating = PlayerPrefs.GetInt ("level10Rating");
-		level11Rating = PlayerPrefs.GetInt ("level11Rating");
-		level12Rating = PlayerPrefs.GetInt ("level12Rating");
-		level13Rating = PlayerPrefs.GetInt ("level13Rating");
-		level14Rating = PlayerPrefs.GetInt ("level14Rating");
-		level15Rating = PlayerPrefs.GetInt ("level15Rating");
-		level16Rating = PlayerPrefs.GetInt ("level16Rating");
-		level17Rating = PlayerPrefs.GetInt ("level17Rating");
-		level18Rating = PlayerPrefs.GetInt ("level18Rating");
-		level19Rating = PlayerPrefs.GetInt ("level19Rating");
-		level20Rating = PlayerPrefs.GetInt ("level20Rating");
-		level21Rating = PlayerPrefs.GetInt ("level21Rating");
-		level22Rating = PlayerPrefs.GetInt ("level22Rating");
-		level23Rating = PlayerPrefs.GetInt ("level23Rating");
-		level24Rating = PlayerPrefs.GetInt ("level24Rating");
-		level25Rating = PlayerPrefs.GetInt ("level25Rating");
-		level26Rating = PlayerPrefs.GetInt ("level26Rating");
-		level27Rating = PlayerPrefs.GetInt ("level27Rating");
-		level28Rating = PlayerPrefs.GetInt ("level28Rating");
-		level29Rating = PlayerPrefs.GetInt ("level29Rating");
-		level30Rating = PlayerPrefs.GetInt ("level30Rating");
-		level31Rating = PlayerPrefs.GetInt ("level31Rating");
-		level32Rating = PlayerPrefs.GetInt ("level32Rating");
-		level33Rating = PlayerPrefs.GetInt ("level33Rating");
-		level34Rating = PlayerPrefs.GetInt ("level34Rating");
-		level35Rating = PlayerPrefs.GetInt ("level35Rating");
-		level36Rating = PlayerPrefs.GetInt ("level36Rating");
-		level37Rating = PlayerPrefs.GetInt ("level37Rating");
-		level38Rating = PlayerPrefs.GetInt ("level38Rating");
-		level39Rating = PlayerPrefs.GetInt ("level39Rating");
-		level40Rating = PlayerPrefs.GetInt ("level40Rating");
-
-		//total
-		totalRating = PlayerPrefs.GetInt ("totalRating");
-
-		//cup rating
-		cup1Rating = PlayerPrefs.GetInt ("cup1Rating");
-		cup2Rating = PlayerPrefs.GetInt ("cup2Rating");
-		cup3Rating = PlayerPrefs.GetInt ("cup3Rating");
-		cup4Rating = PlayerPrefs.GetInt ("cup4Rating");
-
 		// Writes 120 into PlayerPrefs only. The static time fields already read above keep their
 		// loaded values.
 		SetDefaultTimes (); //set the default levels to 120 if no time has recorded
@@ -377,7 +325,7 @@ public class Career : MonoBehaviour
 		PlayerPrefs.SetInt ("level01Unlocked", 1); //unlocks level 1
 
 		// Ratings are computed from the PlayerPrefs times, which SetDefaultTimes has just filled.
-		// The totals are summed from the statics loaded above.
+		// CheckRatings also loads the ratings and the star totals into the statics.
 		CheckRatings (); //checks the ratings for each level 
 	}
 
@@ -528,9 +476,8 @@ public class Career : MonoBehaviour
 	}
 
 	/// <summary>
-	/// Re-rates levels 1 to 30, then rewrites the score total, star total and cup totals in
-	/// PlayerPrefs and saves. The sums use the static fields, not the ratings Ratelevel has just
-	/// written to PlayerPrefs.
+	/// Re-rates levels 1 to 30, reads the stored ratings back into the static fields, then rewrites
+	/// the score total, star total and cup totals in PlayerPrefs, reads those back too, and saves.
 	/// </summary>
 	public void CheckRatings()
 	{
@@ -567,6 +514,48 @@ public class Career : MonoBehaviour
 		Ratelevel29 ();
 		Ratelevel30 ();
 
+		//rating
+		level01Rating = PlayerPrefs.GetInt ("level01Rating");
+		level02Rating = PlayerPrefs.GetInt ("level02Rating");
+		level03Rating = PlayerPrefs.GetInt ("level03Rating");
+		level04Rating = PlayerPrefs.GetInt ("level04Rating");
+		level05Rating = PlayerPrefs.GetInt ("level05Rating");
+		level06Rating = PlayerPrefs.GetInt ("level06Rating");
+		level07Rating = PlayerPrefs.GetInt ("level07Rating");
+		level08Rating = PlayerPrefs.GetInt ("level08Rating");
+		level09Rating = PlayerPrefs.GetInt ("level09Rating");
+		level10Rating = PlayerPrefs.GetInt ("level10Rating");
+		level11Rating = PlayerPrefs.GetInt ("level11Rating");
+		level12Rating = PlayerPrefs.GetInt ("level12Rating");
+		level13Rating = PlayerPrefs.GetInt ("level13Rating");
+		level14Rating = PlayerPrefs.GetInt ("level14Rating");
+		level15Rating = PlayerPrefs.GetInt ("level15Rating");
+		level16Rating = PlayerPrefs.GetInt ("level16Rating");
+		level17Rating = PlayerPrefs.GetInt ("level17Rating");
+		level18Rating = PlayerPrefs.GetInt ("level18Rating");
+		level19Rating = PlayerPrefs.GetInt ("level19Rating");
+		level20Rating = PlayerPrefs.GetInt ("level20Rating");
+		level21Rating = PlayerPrefs.GetInt ("level21Rating");
+		level22Rating = PlayerPrefs.GetInt ("level22Rating");
+		level23Rating = PlayerPrefs.GetInt ("level23Rating");
+		level24Rating = PlayerPrefs.GetInt ("level24Rating");
+		level25Rating = PlayerPrefs.GetInt ("level25Rating");
+		level26Rating = PlayerPrefs.GetInt ("level26Rating");
+		level27Rating = PlayerPrefs.GetInt ("level27Rating");
+		level28Rating = PlayerPrefs.GetInt ("level28Rating");
+		level29Rating = PlayerPrefs.GetInt ("level29Rating");
+		level30Rating = PlayerPrefs.GetInt ("level30Rating");
+		level31Rating = PlayerPrefs.GetInt ("level31Rating");
+		level32Rating = PlayerPrefs.GetInt ("level32Rating");
+		level33Rating = PlayerPrefs.GetInt ("level33Rating");
+		level34Rating = PlayerPrefs.GetInt ("level34Rating");
+		level35Rating = PlayerPrefs.GetInt ("level35Rating");
+		level36Rating = PlayerPrefs.GetInt ("level36Rating");
+		level37Rating = PlayerPrefs.GetInt ("level37Rating");
+		level38Rating = PlayerPrefs.GetInt ("level38Rating");
+		level39Rating = PlayerPrefs.GetInt ("level39Rating");
+		level40Rating = PlayerPrefs.GetInt ("level40Rating");
+
 		//total of all score
 		PlayerPrefs.SetInt ("careerTotalScore", level01Score + level02Score + level03Score + level04Score + level05Score + level06Score + level07Score + level08Score + level09Score + level10Score + level11Score + level12Score + level13Score + level14Score + level15Score + level16Score + level17Score + level18Score + level19Score + level20Score + level21Score + level22Score + level23Score + level24Score + level25Score + level26Score + level27Score + level28Score + level29Score + level30Score);
 
@@ -583,6 +572,15 @@ public class Career : MonoBehaviour
 		// Levels 31 to 40 are never rated in this class, so cup4 holds only what was already
 		// stored under those keys.
 		PlayerPrefs.SetInt ("cup4Rating", level31Rating + level32Rating + level33Rating + level34Rating + level35Rating + level36Rating + level37Rating + level38Rating + level39Rating + level40Rating);
+
+		//total
+		totalRating = PlayerPrefs.GetInt ("totalRating");
+
+		//cup rating
+		cup1Rating = PlayerPrefs.GetInt ("cup1Rating");
+		cup2Rating = PlayerPrefs.GetInt ("cup2Rating");
+		cup3Rating = PlayerPrefs.GetInt ("cup3Rating");
+		cup4Rating = PlayerPrefs.GetInt ("cup4Rating");
 
 		// Reads back the value just written, so the log matches what was stored.
 		print ("Total stars:" + PlayerPrefs.GetInt ("totalRating"));

@@ -15,8 +15,8 @@ public class DisplayTimeBonusC : MonoBehaviour
     void Update()
     {
 
-        // At zero or below, the text is not updated, so the last positive bonus stays on screen.
-        if (ScoreC.timeBonus > 0)
+        // ObjectDestroyerC floors the bonus at 0, so a level that earns none shows 0.
+        if (ScoreC.timeBonus >= 0)
         {
             GetComponent<TextMesh>().text = "" + ScoreC.timeBonus;
         }

@@ -33,8 +33,7 @@ public class TimerC : MonoBehaviour {
 		
 		if(timerOn) elapsedTime += Time.deltaTime;
 		elapsedMinutes = Mathf.Floor(elapsedTime/60).ToString("00");	
-		// The seconds are rounded by the format rather than floored, so 59.6 s shows as 60.
-		elapsedSeconds = (elapsedTime%60).ToString("00");
+		elapsedSeconds = Mathf.Floor(elapsedTime%60).ToString("00");
 		
 	}
 	

@@ -46,6 +46,9 @@ public class JobTests
 		Assert.True (Play.Active (level3, "0 stars") && Play.Active (level3, "Locked"));
 		Assert.Equal ("LEVEL\n<color=#000000>1</color>\nSCORE\n<color=#000000>2500</color>", Play.Text ("Level 01 text"));
 		Assert.Equal ("LEVEL\n<color=#000000>3</color>", Play.Text ("Level 03 text"));
+		Assert.Equal ("4/30", Play.Text ("Cup 1 stars"));
+		Assert.Equal ("0/30", Play.Text ("Cup 2 stars"));
+		Assert.Equal ("4/120", Play.Text ("Total stars"));
 
 		game.Do ("click Cup 2");
 		Assert.True (Play.Active ("Cup 2 levels") && Play.Active ("Level 11"));

@@ -140,4 +140,29 @@ public class RuleTests
 		string shown = game.Do ("gui SHOW ACHIEVEMENTS").Split ('\n').Single (line => line.StartsWith ("Play Games achievements: "));
 		Assert.Equal ("Play Games achievements: " + string.Join (", ", new[] { 1, 2, 5, 9, 10, 11, 15 }.Select (n => "YOUR_ACHIEVEMENT_ID_" + n)), shown.TrimEnd ());
 	}
+
+	[Fact]
+	public void StarTotalsTimerAndTimeBonusShowCurrentNumbers ()
+	{
+		Session game = Play.Start ();
+		game.CompleteLevel1 (40);
+		game.Do ("click Level select", "click Restart", "click Play");
+		Assert.Equal (3, Career.cup1Rating);
+		Assert.Equal (3, Career.totalRating);
+		Assert.Equal ("3/30", Play.Text ("Cup 1 stars"));
+		Assert.Equal ("3/120", Play.Text ("Total stars"));
+
+		game.Do ("click Level 01");
+		TimerC.elapsedTime = 59.58f;
+		game.Do ("wait 0.04");
+		Assert.Equal ("00:59", Play.Text ("displayTimer"));
+
+		game.Finish (30);
+		game.Do ("wait 0.1");
+		Assert.Equal ("1430", Play.Text ("Time bonus"));
+		game.Do ("click Next");
+		game.Finish (110);
+		game.Do ("wait 0.1");
+		Assert.Equal ("0", Play.Text ("Time bonus"));
+	}
 }
