@@ -180,8 +180,14 @@ public static class Scene
 		tile1.hud = hud;
 		tile1.timer = timer;
 		Level02 tile2 = Tile ("level02", careerMenu).AddComponent<Level02> ();
+		tile2.gameObject.AddComponent<AudioSource> ();
 		tile2.level02 = levels[2];
 		tile2.spawnLocation = levelSpawn;
+		tile2.buttonSound = sound;
+		tile2.careerMenu = careerMenu;
+		tile2.admob = admob;
+		tile2.hud = hud;
+		tile2.timer = timer;
 
 		// the settings panel, which is also the pause screen
 		Label ("Toggle music", settingsMenu, "").AddComponent<ToggleMusicButtonC> ();

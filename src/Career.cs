@@ -88,7 +88,7 @@ public class Career : MonoBehaviour
 
 	/// <summary>
 	/// Only this flag starts at 1. Unlocking in LevelComplete writes the PlayerPrefs key
-	/// "levelNNUnlocked" and does not touch these static fields.
+	/// "levelNNUnlocked"; Start copies the stored level02Unlocked, the one a script reads.
 	/// </summary>
 	public static int level01Unlocked = 1;
 	public static int level02Unlocked;
@@ -315,6 +315,9 @@ public class Career : MonoBehaviour
 		level28Time = PlayerPrefs.GetInt ("level28Time");
 		level29Time = PlayerPrefs.GetInt ("level29Time");
 		level30Time = PlayerPrefs.GetInt ("level30Time");
+
+		//unlock
+		level02Unlocked = PlayerPrefs.GetInt ("level02Unlocked");
 
 		// Writes 120 into PlayerPrefs only. The static time fields already read above keep their
 		// loaded values.

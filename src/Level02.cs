@@ -8,6 +8,15 @@ public class Level02 : MonoBehaviour
 	public GameObject level02;
 	public Transform spawnLocation;
 	
+	//sound
+	public AudioClip buttonSound;
+	
+	public GameObject careerMenu;
+	public GameObject admob;
+	public GameObject hud;
+	
+	public GameObject timer;
+	
 	// Use this for initialization
 	void Start () 
 	{
@@ -31,11 +40,22 @@ public class Level02 : MonoBehaviour
 	
 	void OnMouseDown()
 	{
-		// Only spawns the level. Unlike Level01, it does not change the game state, timer, HUD,
-		// menu, banner or current level.
 		if(this.name == "level02" && Career.level02Unlocked == 1)
 		{
+			//ADMOB
+			admob.GetComponent<GoogleMobileAdsDemoScript>().HideBanner();
+			
+			timer.GetComponent<TimerC>().restartTimer();
+			GameFlowC.gameState = "playing";
+			audio.PlayOneShot(buttonSound);
+			
+			careerMenu.SetActive(false);
+			hud.SetActive(true);
+			
 			GameObject level02Instance = Instantiate(level02, spawnLocation.position, spawnLocation.rotation) as GameObject;
+			
+			//set current level
+			Career.currentLevel = 2;
 		}//END onclick. unlocked
 	}//END onmousedown
 }//END level02

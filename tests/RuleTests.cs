@@ -165,4 +165,21 @@ public class RuleTests
 		game.Do ("wait 0.1");
 		Assert.Equal ("0", Play.Text ("Time bonus"));
 	}
+
+	[Fact]
+	public void TheLevel2TileStartsLevel2OnceUnlocked ()
+	{
+		Session game = Play.Start ();
+		game.Do ("click Play", "click level02");
+		Assert.Equal (0, Play.Count ("Level 2(Clone)"));
+		Assert.Equal ("level select", GameFlowC.gameState);
+
+		game.Do ("click Level 01");
+		game.Finish (30);
+		game.Do ("click Level select", "click Restart", "click Play", "click level02");
+		Assert.Equal (1, Play.Count ("Level 2(Clone)"));
+		Assert.True (Play.Active ("HUD") && !Play.Active ("Level select panel"));
+		Assert.Equal ("playing", GameFlowC.gameState);
+		Assert.Equal (2, Career.currentLevel);
+	}
 }
