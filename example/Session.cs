@@ -131,8 +131,8 @@ public class Session
 	{
 		GameObject loose = Host.Objects.FirstOrDefault (go => go.activeInHierarchy && !dropped.Contains (go)
 			&& go.GetComponent<Rigidbody> () && !go.GetComponent<Rigidbody> ().isKinematic);
-		GameObject destroyer = GameObject.Find ("ObjectDestroyer");
-		if (loose != null && destroyer != null)
+		GameObject destroyer = loose != null ? GameObject.Find ("ObjectDestroyer") : null;
+		if (destroyer != null)
 		{
 			dropped.Add (loose);
 			Host.Collide (destroyer, loose);
@@ -175,7 +175,7 @@ public class Session
 		string label = go.GetComponent<TextMesh> () ? go.GetComponent<TextMesh> ().text
 			: go.GetComponent<UnityEngine.UI.Text> () ? go.GetComponent<UnityEngine.UI.Text> ().text
 			: go.GetComponent<GUIText> () ? go.GetComponent<GUIText> ().text : null;
-		var children = Host.Objects.Where (child => child.transform.parent == go.transform).ToList ();
+		var children = go.transform.Cast<Transform> ().Select (child => child.gameObject).ToList ();
 		bool tappable = Host.TakesTaps (go);
 		if (!go.activeInHierarchy || (body && !body.isKinematic) || (depth == 0 && label == null && !tappable && children.Count == 0))
 		{

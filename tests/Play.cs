@@ -63,7 +63,7 @@ static class Play
 
 	public static bool Active (GameObject parent, string child)
 	{
-		return Host.Objects.Any (go => go.name == child && go.transform.parent == parent.transform && go.activeInHierarchy);
+		return parent.transform.Cast<Transform> ().Any (t => t.name == child && t.gameObject.activeInHierarchy);
 	}
 
 	public static int Count (string name)

@@ -56,7 +56,8 @@ namespace UnityEngine
 		}
 	}
 
-	public class Transform : Component
+	/// <summary>Enumerates its children, as Unity's does.</summary>
+	public class Transform : Component, IEnumerable
 	{
 		public Vector3 position;
 		public Quaternion rotation = Quaternion.identity;
@@ -79,6 +80,11 @@ namespace UnityEngine
 					value.children.Add (this);
 				}
 			}
+		}
+
+		public IEnumerator GetEnumerator ()
+		{
+			return children.ToArray ().GetEnumerator ();
 		}
 
 		public void Rotate (Vector3 eulerAngles)

@@ -28,7 +28,7 @@ namespace UnityEngine
 		internal static List<GameObject> scene = new List<GameObject> ();
 		internal static HashSet<GameObject> destroyQueue = new HashSet<GameObject> ();
 		static List<Routine> routines = new List<Routine> ();
-		static Dictionary<string, MethodInfo> methods = new Dictionary<string, MethodInfo> ();
+		static Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo> ();
 		static Action sceneBuilder;
 		static bool building;
 		static float fixedTime;
@@ -123,7 +123,9 @@ namespace UnityEngine
 			Time.now += Time.deltaTime;
 			Input.down = Input.pressed;
 			Input.pressed = new HashSet<KeyCode> ();
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			// what is made later in the frame starts in the next one, so one list serves every pass
+			List<MonoBehaviour> behaviours = scene.SelectMany (go => go.components.OfType<MonoBehaviour> ()).ToList ();
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (!behaviour.started && Live (behaviour))
 				{
@@ -135,9 +137,9 @@ namespace UnityEngine
 			while (Time.timeScale > 0 && fixedTime >= fixedStep - 0.0001f)
 			{
 				fixedTime -= fixedStep;
-				Each ("FixedUpdate");
+				Each (behaviours, "FixedUpdate");
 			}
-			Each ("Update");
+			Each (behaviours, "Update");
 			foreach (Routine routine in routines.ToList ())
 			{
 				if (!Live (routine.owner))
@@ -149,8 +151,8 @@ namespace UnityEngine
 					routines.Remove (routine);
 				}
 			}
-			Each ("LateUpdate");
-			Each ("OnGUI");
+			Each (behaviours, "LateUpdate");
+			Each (behaviours, "OnGUI");
 			Input.down.Clear ();
 			foreach (GameObject go in destroyQueue.ToList ())
 			{
@@ -241,14 +243,9 @@ namespace UnityEngine
 			return !go.destroyed && go.inScene && go.activeInHierarchy;
 		}
 
-		static List<MonoBehaviour> Behaviours ()
+		static void Each (List<MonoBehaviour> behaviours, string message)
 		{
-			return scene.SelectMany (go => go.components.OfType<MonoBehaviour> ()).ToList ();
-		}
-
-		static void Each (string message)
-		{
-			foreach (MonoBehaviour behaviour in Behaviours ())
+			foreach (MonoBehaviour behaviour in behaviours)
 			{
 				if (behaviour.started && Live (behaviour))
 				{
@@ -281,12 +278,11 @@ namespace UnityEngine
 
 		static MethodInfo Method (Type type, string name)
 		{
-			string key = type.FullName + "." + name;
 			MethodInfo method;
-			if (!methods.TryGetValue (key, out method))
+			if (!methods.TryGetValue ((type, name), out method))
 			{
 				method = type.GetMethod (name, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-				methods[key] = method;
+				methods[(type, name)] = method;
 			}
 			return method;
 		}
