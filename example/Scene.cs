@@ -304,22 +304,23 @@ public static class Scene
 		removerC.displayBalls = displayBalls;
 	}
 
-	/// <summary>A level: the ball, one block of each kind (the scoring ones tagged Score) and an
-	/// indestructible block.</summary>
+	/// <summary>A level: the ball, one block of each kind, all tagged Score as every block that a
+	/// hit knocks loose, and an indestructible block.</summary>
 	static GameObject Level (int number, Transform points, GameObject extraBall)
 	{
 		GameObject level = Make ("Level " + number, null);
 		Make ("Ball", level).tag = "Ball";
 		Block<HitC> ("block", level, points).gameObject.tag = "Score";
 		Block<HitPurpleC> ("purple", level, points).gameObject.tag = "Score";
-		Block<HitBreakableC> ("breakable", level, points);
-		Block<HitBigBall> ("bigball", level, points);
-		Block<HitExtraBallC> ("extraball", level, points);
+		Block<HitBreakableC> ("breakable", level, points).gameObject.tag = "Score";
+		Block<HitBigBall> ("bigball", level, points).gameObject.tag = "Score";
+		Block<HitExtraBallC> ("extraball", level, points).gameObject.tag = "Score";
 		HitMultiBallC multiball = Block<HitMultiBallC> ("multiball", level, points);
+		multiball.gameObject.tag = "Score";
 		multiball.ballSpawn = Make ("Spawn", level).transform;
 		multiball.ball = extraBall;
-		Block<HitScoreMultiplier2xC> ("multiplier", level, points);
-		Block<HitSlowTime> ("slowtime", level, points);
+		Block<HitScoreMultiplier2xC> ("multiplier", level, points).gameObject.tag = "Score";
+		Block<HitSlowTime> ("slowtime", level, points).gameObject.tag = "Score";
 		Block<AudioSource> ("indestructible", level, points).gameObject.tag = "Indestructible";
 		Host.Prefab (level);
 		return level;

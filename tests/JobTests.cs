@@ -162,12 +162,14 @@ public class JobTests
 		game.Do ("click Next");
 		Assert.Equal (2, Career.currentLevel);
 		Assert.Equal (1, Play.Count ("Level 2(Clone)"));
+		Assert.All (Play.Blocks, kind => Assert.Equal (1, Play.Count (kind)));
 		Assert.False (Play.Active ("Level complete panel"));
 		Assert.Equal (total, ScoreC.totalScore);
 		Assert.Equal ("playing", GameFlowC.gameState);
 
 		game = Play.Start ();
-		game.Do ("click Random", "hit block", "hit purple");
+		game.Do ("click Random");
+		game.Finish (30);
 		string first = Host.Objects.Single (go => go.name.EndsWith ("(Clone)") && go.name.StartsWith ("Level ")).name;
 		game.Do ("click Next level");
 		Assert.Contains (Host.Objects, go => go.name.StartsWith ("Level ") && go.name.EndsWith ("(Clone)") && go.name != first);
@@ -183,8 +185,7 @@ public class JobTests
 
 		Assert.Equal (0, ScoreC.totalScore);
 		Assert.Equal (3, ScoreC.balls);
-		Assert.Equal (1, Play.Count ("indestructible"));
-		Assert.Equal (1, Play.Count ("block"));
+		Assert.All (Play.Blocks, kind => Assert.Equal (1, Play.Count (kind)));
 		Assert.Equal (1, Career.currentLevel);
 		Assert.Equal ("playing", GameFlowC.gameState);
 		game.Do ("wait 1");
@@ -354,11 +355,13 @@ public class JobTests
 		Assert.True (Play.Active ("Cup 2 locked") && !Play.Active ("Cup 2"));
 		Assert.False (BannerView.Showing);
 
-		game.Do ("click Level 01", "hit block", "hit purple");
+		game.Do ("click Level 01");
+		game.Finish (30);
 		Assert.True (BannerView.Showing);
 		game.Do ("click Next");
 		Assert.False (BannerView.Showing);
-		game.Do ("lose", "wait 1", "lose", "wait 1", "lose", "wait 1");
+		Assert.Equal (4, ScoreC.balls);
+		game.Do ("lose", "wait 1", "lose", "wait 1", "lose", "wait 1", "lose", "wait 1");
 		Assert.True (Play.Active ("Game over panel") && BannerView.Showing);
 	}
 

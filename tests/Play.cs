@@ -49,11 +49,17 @@ static class Play
 		return session.Finish (seconds);
 	}
 
-	/// <summary>Drops the level's two scoring blocks after the given seconds.</summary>
+	/// <summary>The blocks of a level, one of each.</summary>
+	public static readonly string[] Blocks = { "block", "purple", "breakable", "bigball", "extraball", "multiball",
+		"multiplier", "slowtime", "indestructible" };
+
+	/// <summary>Drops every scoring block of the level after the given seconds: the two that score
+	/// first, so the multiplier block doubles none of them.</summary>
 	public static string Finish (this Session session, float seconds)
 	{
 		TimerC.elapsedTime = seconds;
-		return session.Do ("hit block", "hit purple");
+		return session.Do ("hit block", "hit purple", "hit breakable", "hit breakable", "hit breakable",
+			"hit bigball", "hit extraball", "hit multiball", "hit multiplier", "hit slowtime");
 	}
 
 	public static bool Active (string name)

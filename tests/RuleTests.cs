@@ -145,7 +145,12 @@ public class RuleTests
 	public void StarTotalsTimerAndTimeBonusShowCurrentNumbers ()
 	{
 		Session game = Play.Start ();
-		game.CompleteLevel1 (40);
+		game.Do ("click Play", "click Level 01");
+		TimerC.elapsedTime = 59.58f;
+		game.Do ("wait 0.04");
+		Assert.Equal ("00:59", Play.Text ("displayTimer"));
+
+		game.Finish (40);
 		game.Do ("click Level select", "click Restart", "click Play");
 		Assert.Equal (3, Career.cup1Rating);
 		Assert.Equal (3, Career.totalRating);
@@ -153,10 +158,6 @@ public class RuleTests
 		Assert.Equal ("3/120", Play.Text ("Total stars"));
 
 		game.Do ("click Level 01");
-		TimerC.elapsedTime = 59.58f;
-		game.Do ("wait 0.04");
-		Assert.Equal ("00:59", Play.Text ("displayTimer"));
-
 		game.Finish (30);
 		game.Do ("wait 0.1");
 		Assert.Equal ("1430", Play.Text ("Time bonus"));
