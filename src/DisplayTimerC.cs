@@ -26,8 +26,8 @@ public class DisplayTimerC : MonoBehaviour
 
 
     /// <summary>
-    /// This runs on the physics step. Seconds are not zero-padded, so 1 minute 5 seconds shows as
-    /// "1:5".
+    /// This runs on the physics step. TimerC pads both parts to two digits, so 1 minute 5 seconds
+    /// shows as "01:05".
     /// </summary>
     void FixedUpdate()
     {

@@ -83,7 +83,7 @@ public class GameFlowC : MonoBehaviour
 			else if(gameState == "paused")
 			{
 				settings.SetActive(false);
-				// Resuming does not hide mainMenuButton, which the pause branch showed.
+				mainMenuButton.SetActive(false);
 				Time.timeScale = 1;
 
 				gameState = "playing";

@@ -30,11 +30,12 @@ public class HitMultiBallC : MonoBehaviour
 		//animate rotation
 		if(rotate == true)
 		{
-			// Unlike the other blocks, this scale has no lower bound and keeps shrinking past zero
-			// while rotate is true.
 			transform.Rotate(Vector3.up * Time.deltaTime * 100);
  
-			transform.localScale -= new Vector3(0.01f, 0.01f, 0.01f);
+			if(transform.localScale.x > 0.01f)
+			{
+				transform.localScale -= new Vector3(0.01f, 0.01f, 0.01f);
+			}
 		}//END animate rotation
  	}
 	

@@ -53,6 +53,7 @@ public class ObjectDestroyerC : MonoBehaviour
 				//count score parts, no score parts -> level completed
 				CheckObjective();
 				levelObjective --;
+				collision.gameObject.tag = "Untagged";
 				
 				//if no more score, level completed
 				if(levelObjective < 1) 		

@@ -39,10 +39,9 @@ public class ScoreC : MonoBehaviour {
 	
 	public void ScoreCount() {
 		
-		while (ScoreC.totalScore > ScoreC.countScore)
+		if (ScoreC.totalScore > ScoreC.countScore)
 		{
-			// This loop runs to completion within one frame, so countScore reaches totalScore at
-			// once rather than counting up over time.
+			// One step a call, so countScore counts up over the frames it is called in.
 			ScoreC.countScore += 1 * Time.deltaTime;
 			
 			Debug.Log ((int) ScoreC.countScore);

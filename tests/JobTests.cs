@@ -151,6 +151,16 @@ public class JobTests
 		Assert.InRange (counted, 400, 600);
 		game.Do ("wait 1");
 		Assert.Equal ("1350", Play.Text ("Total score"));
+
+		// the last two blocks fall out of play in the same physics step
+		game = Play.Start ();
+		game.Do ("click Play", "click Level 01", "hit block", "hit purple", "hit breakable", "hit breakable", "hit breakable",
+			"hit bigball", "hit extraball", "hit multiball");
+		GameObject destroyer = GameObject.Find ("ObjectDestroyer");
+		Host.Collide (destroyer, GameObject.Find ("multiplier"));
+		Host.Collide (destroyer, GameObject.Find ("slowtime"));
+		game.Do ("wait 0.1");
+		Assert.True (Play.Active ("Level complete panel"));
 	}
 
 	[Fact]
