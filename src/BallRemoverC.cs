@@ -50,8 +50,7 @@ public class BallRemoverC : MonoBehaviour
 				if (ScoreC.balls > 0) {   
 						displayBalls.GetComponent<DisplayBallsC> ().updateBallDisplay ();
 						yield return new WaitForSeconds (0.5f);   
-						GameObject ballClone;
-						ballClone = Instantiate (ball, ballSpawn.position, ballSpawn.rotation) as GameObject;
+						Instantiate (ball, ballSpawn.position, ballSpawn.rotation);
 				}
 		}
 }

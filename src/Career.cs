@@ -1358,7 +1358,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level1, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level1, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 1;
 	}
 
@@ -1372,7 +1372,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level2, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level2, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 2;
 	}
 
@@ -1386,7 +1386,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level3, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level3, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 3;
 	}
 
@@ -1400,7 +1400,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level4, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level4, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 4;
 	}
 
@@ -1414,7 +1414,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level5, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level5, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 5;
 	}
 
@@ -1428,7 +1428,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level6, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level6, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 6;
 	}
 
@@ -1442,7 +1442,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level7, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level7, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 7;
 	}
 
@@ -1456,7 +1456,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level8, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level8, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 8;
 	}
 
@@ -1470,7 +1470,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level9, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level9, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 9;
 	}
 
@@ -1484,7 +1484,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level10, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level10, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 10;
 	}
 
@@ -1497,7 +1497,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level11, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level11, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 11;
 	}
 
@@ -1511,7 +1511,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level12, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level12, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 12;
 	}
 
@@ -1524,7 +1524,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level13, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level13, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 13;
 	}
 
@@ -1537,7 +1537,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level14, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level14, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 14;
 	}
 
@@ -1550,7 +1550,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level15, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level15, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 15;
 	}
 
@@ -1563,7 +1563,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level16, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level16, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 16;
 	}
 
@@ -1576,7 +1576,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level17, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level17, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 17;
 	}
 
@@ -1589,7 +1589,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level18, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level18, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 18;
 	}
 
@@ -1602,7 +1602,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level19, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level19, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 19;
 	}
 
@@ -1615,7 +1615,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level20, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level20, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 20;
 	}
 
@@ -1628,7 +1628,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level21, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level21, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 21;
 	}
 
@@ -1641,7 +1641,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level22, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level22, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 22;
 	}
 
@@ -1654,7 +1654,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level23, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level23, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 23;
 	}
 
@@ -1667,7 +1667,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level24, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level24, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 24;
 	}
 
@@ -1680,7 +1680,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level25, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level25, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 25;
 	}
 
@@ -1693,7 +1693,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level26, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level26, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 26;
 	}
 
@@ -1706,7 +1706,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level27, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level27, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 27;
 	}
 
@@ -1719,7 +1719,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level28, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level28, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 28;
 	}
 
@@ -1732,7 +1732,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level29, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level29, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 29;
 	}
 
@@ -1745,7 +1745,7 @@ public class Career : MonoBehaviour
 		hud.SetActive (true);
 		careerMode = 1;
 
-		GameObject go = Instantiate (level30, spawnLocation.position, spawnLocation.rotation) as GameObject;
+		Instantiate (level30, spawnLocation.position, spawnLocation.rotation);
 		currentLevel = 30;
 	}
 

@@ -49,7 +49,7 @@ public class ContinueC : MonoBehaviour
             // silent after the completion track is destroyed.
             if (SettingsC.music)
             {
-                GameObject gm = Instantiate(gameMusic, transform.position, transform.rotation) as GameObject;
+                Instantiate(gameMusic, transform.position, transform.rotation);
             }
 
             admob.GetComponent<GoogleMobileAdsDemoScript>().HideBanner();
@@ -105,7 +105,7 @@ public class ContinueC : MonoBehaviour
         indestructibles = GameObject.FindGameObjectsWithTag("Indestructible");
         for (int i = 0; i < indestructibles.Length; i++)
         {
-            Destroy(indestructibles[i].gameObject);
+            Destroy(indestructibles[i]);
 
         }
     }

@@ -65,7 +65,7 @@ public class HitMultiBallC : MonoBehaviour
 			ScoreC.extraBalls ++;
 			
 			//instantiate extra ball
-			GameObject newBall = Instantiate(ball, ballSpawn.position, ballSpawn.rotation) as GameObject;
+			Instantiate(ball, ballSpawn.position, ballSpawn.rotation);
 
 		}//END COLLISON BALL
  	}//END ONCOLLISIONENTER

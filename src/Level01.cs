@@ -59,7 +59,7 @@ public class Level01 : MonoBehaviour
 			hud.SetActive(true);
 			
 			// Each click makes a new instance, and nothing here removes the old one.
-			GameObject level01Instance = Instantiate(level01, spawnLocation.position, spawnLocation.rotation) as GameObject;
+			Instantiate(level01, spawnLocation.position, spawnLocation.rotation);
 			
 			//set current level
 			Career.currentLevel = 1;

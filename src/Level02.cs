@@ -52,7 +52,7 @@ public class Level02 : MonoBehaviour
 			careerMenu.SetActive(false);
 			hud.SetActive(true);
 			
-			GameObject level02Instance = Instantiate(level02, spawnLocation.position, spawnLocation.rotation) as GameObject;
+			Instantiate(level02, spawnLocation.position, spawnLocation.rotation);
 			
 			//set current level
 			Career.currentLevel = 2;

@@ -65,83 +65,83 @@ public class LevelsC : MonoBehaviour {
 				// Only levels 1 to 20 have a prefab; if levelCount is raised above 20, a higher
 				// pick is recorded but nothing is spawned.
 				if (currentLevel==1) {
-					var loadedLevel = Instantiate(level1, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level1, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==2) {
-					var loadedLevel2 = Instantiate(level2, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level2, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==3) {
-					var loadedLevel3 = Instantiate(level3, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level3, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==4) {
-					var loadedLevel4 = Instantiate(level4, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level4, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==5) {
-					var loadedLevel5 = Instantiate(level5, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level5, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==6) {
-					var loadedLevel6 = Instantiate(level6, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level6, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==7) {
-					var loadedLevel7 = Instantiate(level7, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level7, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==8) {
-					var loadedLevel8 = Instantiate(level8, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level8, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==9) {
-					var loadedLevel9 = Instantiate(level9, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level9, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==10) {
-					var loadedLevel10 = Instantiate(level10, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level10, transform.position, transform.rotation);
 				}
 
 				if (currentLevel==11) {
-					var loadedLevel11 = Instantiate(level11, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level11, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==12) {
-					var loadedLevel12 = Instantiate(level12, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level12, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==13) {
-					var loadedLevel13 = Instantiate(level13, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level13, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==14) {
-					var loadedLevel14 = Instantiate(level14, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level14, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==15) {
-					var loadedLevel15 = Instantiate(level15, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level15, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==16) {
-					var loadedLevel16 = Instantiate(level16, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level16, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==17) {
-					var loadedLevel17 = Instantiate(level17, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level17, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==18) {
-					var loadedLevel18 = Instantiate(level18, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level18, transform.position, transform.rotation);
 				}			
 
 				if (currentLevel==19) {
-					var loadedLevel19 = Instantiate(level19, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level19, transform.position, transform.rotation);
 				}
 				
 				if (currentLevel==20) {
-					var loadedLevel20 = Instantiate(level20, transform.position, transform.rotation) as GameObject;					
+					Instantiate(level20, transform.position, transform.rotation);
 				}
 
 				Debug.Log ("ladataan level" + currentLevel);

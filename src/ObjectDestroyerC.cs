@@ -73,7 +73,7 @@ public class ObjectDestroyerC : MonoBehaviour
 					//play levelcompletemusic
 					if (SettingsC.music) 
 					{
-						var levelCompleteMusicSpawn = Instantiate(levelCompleteMusic, transform.position, transform.rotation) as GameObject;
+						Instantiate(levelCompleteMusic, transform.position, transform.rotation);
 					}	
 					
 					

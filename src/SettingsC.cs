@@ -77,7 +77,7 @@ public class SettingsC : MonoBehaviour {
 		else {
 			if(music) 
 			{
-				var spawnMusicClone = Instantiate(spawnMusic, transform.position, transform.rotation) as GameObject;
+				Instantiate(spawnMusic, transform.position, transform.rotation);
 			}
 		}		
 		
@@ -100,7 +100,7 @@ public class SettingsC : MonoBehaviour {
 		else {
 			//spawn new music
 		
-			var spawnMusicClone = Instantiate(spawnMusic, transform.position, transform.rotation) as GameObject;			
+			Instantiate(spawnMusic, transform.position, transform.rotation);
 			music = true;
 		}		
 		
