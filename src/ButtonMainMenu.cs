@@ -12,9 +12,9 @@ public class ButtonMainMenu : MonoBehaviour  , IPointerClickHandler{
 		
 		GameFlowC.gameState = "main menu";
 		
-		GameObject gameObject = GameObject.Find("Main Camera");
-		if(gameObject){
-			Destroy(gameObject);
+		GameObject mainCamera = GameObject.Find("Main Camera");
+		if(mainCamera){
+			Destroy(mainCamera);
 		}
 		
 		// Time.timeScale carries over scene loads, so a paused game would stay frozen in the menu

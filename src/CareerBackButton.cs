@@ -33,12 +33,12 @@ public class CareerBackButton : MonoBehaviour
 
             GameFlowC.gameState = "main menu";
 
-            GameObject main = GameObject.Find("Main Camera");
-            if (main)
+            GameObject mainCamera = GameObject.Find("Main Camera");
+            if (mainCamera)
             {
                 // The camera found by name is destroyed first, so the reloaded menu scene can
                 // bring its own.
-                Destroy(main);
+                Destroy(mainCamera);
 
             }
 

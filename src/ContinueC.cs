@@ -39,10 +39,10 @@ public class ContinueC : MonoBehaviour
         {
 
             //remove level complete music
-            GameObject lcm = GameObject.Find("Music_levelcomplete(Clone)");
-            if (lcm)
+            GameObject levelCompleteMusic = GameObject.Find("Music_levelcomplete(Clone)");
+            if (levelCompleteMusic)
             {
-                Destroy(lcm);
+                Destroy(levelCompleteMusic);
 
             }
             // Game music is created only when the music setting is on; otherwise the level stays

@@ -170,19 +170,19 @@ public class ObjectDestroyerC : MonoBehaviour
 	
 	//destroys all balls
 	public void RemoveBalls(){		
-		GameObject[] objectives= GameObject.FindGameObjectsWithTag("Ball");
-		for(var i = 0; i < objectives.Length; i++)
+		GameObject[] balls= GameObject.FindGameObjectsWithTag("Ball");
+		for(var i = 0; i < balls.Length; i++)
 		{
-			Destroy(objectives[i]);
+			Destroy(balls[i]);
 		}
 	}
 	
 	//destroys extraballs
 	public void RemoveExtraBalls(){
-		GameObject[] objectives= GameObject.FindGameObjectsWithTag("ExtraBall");
-		for(var i = 0; i < objectives.Length; i++)
+		GameObject[] extraBalls= GameObject.FindGameObjectsWithTag("ExtraBall");
+		for(var i = 0; i < extraBalls.Length; i++)
 		{
-			Destroy(objectives[i]);
+			Destroy(extraBalls[i]);
 		}
 	}	
 	

@@ -31,11 +31,11 @@ public class PlayAgainC : MonoBehaviour
 			
 			GameFlowC.gameState = "main menu";
 
-			//destroys band		
-			var destroyBanner = GameObject.Find("Main Camera");
-			if(destroyBanner)
+			//destroys camera		
+			var mainCamera = GameObject.Find("Main Camera");
+			if(mainCamera)
 			{
-				Destroy (destroyBanner);
+				Destroy (mainCamera);
 			}
 			
 			

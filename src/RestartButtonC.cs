@@ -22,11 +22,11 @@ public class RestartButtonC : MonoBehaviour
 		{
 			GameFlowC.gameState = "main menu";
 			
-			//destroys band			
-			var destroyBanner = GameObject.Find("Main Camera");
-			if(destroyBanner)
+			//destroys camera			
+			var mainCamera = GameObject.Find("Main Camera");
+			if(mainCamera)
 			{
-				Destroy (destroyBanner);
+				Destroy (mainCamera);
 			}
 			
 			// Restores normal speed before reloading, since the pause menu sets timeScale to 0 and

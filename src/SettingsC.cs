@@ -109,14 +109,14 @@ public class SettingsC : MonoBehaviour {
 	
 	public void ToggleSound() {
 		//check for camera		
-		var toggleSounds = GameObject.Find ("Main Camera");
+		var mainCamera = GameObject.Find ("Main Camera");
 		
 		// The flag only changes when a Main Camera exists, so the button label stays in step with
 		// the real volume.
 		if(sounds) 
 		{
 			//mute, flip switch
-			if(toggleSounds) 
+			if(mainCamera) 
 			{
 				AudioListener.volume = 0;
 				sounds = false;
@@ -125,7 +125,7 @@ public class SettingsC : MonoBehaviour {
 		}
 		else {
 			//unmute, flip switch
-			if(toggleSounds) 
+			if(mainCamera) 
 			{
 			AudioListener.volume = 1;
 			sounds = true;
