@@ -13,7 +13,7 @@ public class CameraSetup : MonoBehaviour {
 		// Target aspect 320/480 is about 0.667.
 		float orthographicSizeSet = width/height;
 		
-		float current = (float)Screen.width/(float)Screen.height;
+		float current = (float)Screen.width/Screen.height;
 		
 		// Wider screens keep half-height 240/53, about 4.53 units; narrower ones grow it, e.g.
 		// 9:19.5 gives about 4.53*1.44, about 6.54, keeping the full 320 width visible.

@@ -37,7 +37,7 @@ public class DisplayTimerC : MonoBehaviour
 
 
 
-            text.text = "" + TimerC.elapsedMinutes + ":" + (TimerC.elapsedSeconds);
+            text.text = "" + TimerC.elapsedMinutes + ":" + TimerC.elapsedSeconds;
 
 
         }
@@ -48,7 +48,7 @@ public class DisplayTimerC : MonoBehaviour
 
 
 
-            text.text = "<color=#ffd200>" + TimerC.elapsedMinutes + ":" + (TimerC.elapsedSeconds) + "</color>";
+            text.text = "<color=#ffd200>" + TimerC.elapsedMinutes + ":" + TimerC.elapsedSeconds + "</color>";
 
 
         }
